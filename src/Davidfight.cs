@@ -156,7 +156,7 @@ public class Davidfight : MonoBehaviour {
 		lion11.enabled = true;
 
 
-		// From here the gaps lengthen: 4, 6, 4, 4, 4 seconds for the speech lines.
+		// From here the gaps lengthen: 4, 6, 4, 4, 4, 4 seconds for the speech lines.
 		Invoke ("J12", 4f);
 	}
 	/// <summary>
@@ -199,7 +199,7 @@ public class Davidfight : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// End of the chain: D3 stays up and the buttons appear about 58 seconds after Start.
+	/// End of the chain: D3 stays up and the buttons appear 59 seconds after Start.
 	/// </summary>
 	void J17(){
 		D2.enabled = false;

@@ -180,7 +180,7 @@ public class S6 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Saul2 stays visible with Yona7; buttons appear about 102 seconds after Start.
+	/// Saul2 stays visible with Yona7; buttons appear 98 seconds after Start.
 	/// </summary>
 	void Yo7(){
 		Yona6.enabled = false;
